@@ -1,0 +1,12 @@
+namespace TorvoVel.Enums
+{
+    /// <summary>
+    /// Finished is zero, so a default status reads as finished.
+    /// </summary>
+    public enum PaymentTransactionStatus
+    {
+        Finished,
+        Canceled,
+        New
+    }
+}
