@@ -1,5 +1,3 @@
-using Logger;
-
 namespace RalvoNex.LoaderWorkerFileLogService
 {
    /// <summary>

@@ -1,8 +1,4 @@
 using System.Collections.Generic;
-using MilaTo.Attributes;
-using MilaTo.Common;
-using MilaTo.Model;
-using MilaTo.License;
 using System.Xml.Serialization;
 using System.Data.SqlClient;
 using Microsoft.Win32;
