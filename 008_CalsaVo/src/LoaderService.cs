@@ -119,12 +119,12 @@ END
                 {
                     // The customer mode is compared case-insensitively, and this throws if the
                     // setting is null.
-                    if (Settings.CustomerMode.ToUpper() == "BELMETIA")
+                    if (RalvoNex.Settings.CustomerMode.ToUpper() == "BELMETIA")
                     {
                         RalvoNexService.CustomerMode = RalvoNexService.CustomerModes.Belmetia;
                     }
 
-                    _atom = new RalvoNexService(Settings.SQLServerName, Settings.SQLUserID, Settings.SQLPassword, Settings.SQLDatabase, Settings.SQLTrustedConnection, Settings.SQLDatabaseConfiguration);
+                    _atom = new RalvoNexService(RalvoNex.Settings.SQLServerName, RalvoNex.Settings.SQLUserID, RalvoNex.Settings.SQLPassword, RalvoNex.Settings.SQLDatabase, RalvoNex.Settings.SQLTrustedConnection, RalvoNex.Settings.SQLDatabaseConfiguration);
                 }
 
                 return _atom;
