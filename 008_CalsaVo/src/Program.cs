@@ -80,14 +80,15 @@ namespace CalsaVo
         }
 
         /// <summary>
-        /// The task type is the file name before the first '_', e.g. "generateWZFromRO_1.json".
+        /// The task type is the XmlFileType name that the file name starts with, before a '_', in any
+        /// case, e.g. "generateWZFromRO_1.json" (a type's own '_' included: "GenerateFA_PAFromRO_1.json").
         /// </summary>
         private static int RunTask(string name, string fileName)
         {
-            XmlFileType type;
-            if (!Enum.TryParse(name.Split('_')[0], true, out type) || !Enum.IsDefined(typeof(XmlFileType), type))
+            var typeName = Enum.GetNames(typeof(XmlFileType)).FirstOrDefault(n => name.StartsWith(n + "_", StringComparison.OrdinalIgnoreCase));
+            if (typeName == null)
                 throw new Exception(string.Format("Nieobsłużony typ pliku: {0}", name));
-            switch (type)
+            switch ((XmlFileType)Enum.Parse(typeof(XmlFileType), typeName))
             {
                 case XmlFileType.ConfirmDocument:
                     var state = LoaderService.ConfirmDocument(LoaderService.GetFileTaskFromFile(fileName));
@@ -109,7 +110,7 @@ namespace CalsaVo
                 case XmlFileType.GenerateFAFromROConfirmSettlement:
                     return LoaderService.GenerateFAFromROConfirmSettlement(LoaderService.GetFileTaskFromFile(fileName));
                 default:
-                    throw new Exception(string.Format("Nieobsłużony typ pliku: {0}", type));
+                    throw new Exception(string.Format("Nieobsłużony typ pliku: {0}", typeName));
             }
         }
 
