@@ -27,8 +27,11 @@ namespace RalvoNex
         public static CustomerModes CustomerMode = CustomerModes.Default;
 
         private readonly string connectionString;
-        private readonly string configDatabase;
 
+        /// <summary>
+        /// Connects to the company database; the configuration database (configDatabase) holds
+        /// nothing that these queries read.
+        /// </summary>
         public RalvoNexService(string server, string user, string password, string database, bool trustedConnection, string configDatabase)
         {
             var builder = new SqlConnectionStringBuilder
@@ -44,7 +47,6 @@ namespace RalvoNex
                 builder.Password = password ?? string.Empty;
             }
             connectionString = builder.ConnectionString;
-            this.configDatabase = configDatabase;
         }
 
         private DataTable query(string sql, params SqlParameter[] parameters)
