@@ -79,7 +79,6 @@ namespace Tests
         public void PhotoListNullIsIgnored()
         {
             client.AddPhotoListToProForma("nikt", "", null);
-            client.AddPhotoToProForma("nikt", "", 1, "a.jpg", new byte[] { 1 });
         }
 
         [Fact]

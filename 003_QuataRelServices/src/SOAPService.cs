@@ -20,7 +20,6 @@ namespace QuataRel.Services
         }
 
         private static readonly ILog logger = LogManager.GetLogger(typeof(SOAPService));
-        private static readonly object consoleLock = new object();
 
         /// <summary>
         /// The one customer package generator thread and the count it was started for.
@@ -69,13 +68,10 @@ namespace QuataRel.Services
         private void sayException(string user, string method, string message, Exception ex)
         {
             var text = string.Format("{0} {1}: {2}", user, method, message);
-            lock (consoleLock)
-            {
-                var color = Console.ForegroundColor;
-                Console.ForegroundColor = ConsoleColor.Red;
-                Console.WriteLine(string.Format("{0} : Błąd        -> {1}", DateTime.Now, text));
-                Console.ForegroundColor = color;
-            }
+            var color = Console.ForegroundColor;
+            Console.ForegroundColor = ConsoleColor.Red;
+            Console.WriteLine(string.Format("{0} : Błąd        -> {1}", DateTime.Now, text));
+            Console.ForegroundColor = color;
             logger.Error(text, ex);
         }
     }

@@ -36,7 +36,7 @@ namespace MidaNo
         protected TabPage tabPageInstance, tabPageSqlServer, tabPageErp, tabPageWS, tabPageConfiguration, tabPageSched, tabPageTesting;
         protected TabPage tabPageArticles, tabPageArticlePrices, tabPageCustomers, tabPageImportDocuments, tabPageExportDocuments, tabPagePrintings, tabPageCouriers, tabPageAdvance, tabPageWSLogs;
         protected TabPage tabPageSchedBase, tabPageSchedAdvance, tabPage2, tabPageTestingDetails;
-        protected Label labelInstanceName, labelSettingsFile, labelServiceName, label1, label2, label3, label15, label20, label24, Harmonogram;
+        protected Label labelInstanceName, label1, label2, label3, label15, label20, label24, Harmonogram;
         protected Label labelFolderErpVersion, labelConnectVersion, labelAOCVersionValue, labelFolderDataFormat;
         protected Label labelRecivedFolder, labelRecivedLoadedFolder, labelRecivedBadFolder, labelArticlePackageTempFolder, labelCustomerPackageTempFolder;
         protected Label labelArticlesXmlMaxItemsCount, labelArticlesQuantityXmlMaxItemsCount, labelCustomerXmlMaxItemsCount, labelCustomerPackageTimeOutInSec;
@@ -113,12 +113,10 @@ namespace MidaNo
             tabPageSched = page(tabControlMain, "Harmonogram");
             tabPageTesting = page(tabControlMain, "Testy");
 
-            groupBox2 = add(tabPageInstance, new GroupBox(), 200, 48, 772, "Plik ustawień");
+            groupBox2 = add(tabPageInstance, new GroupBox(), 200, 48, 772);
             groupBox2.Height = 90;
-            labelSettingsFile = add(groupBox2, new Label(), 20, 40, 0, _settingsService.SettingsFileName);
-            groupBox3 = add(tabPageInstance, new GroupBox(), 200, 146, 772, "Usługa");
+            groupBox3 = add(tabPageInstance, new GroupBox(), 200, 146, 772);
             groupBox3.Height = 90;
-            labelServiceName = add(groupBox3, new Label(), 20, 40, 0, _settingsService.ServiceName);
             labelInstanceName = add(tabPageInstance, new Label(), 195, 273, 0, "Nazwa instancji");
             comboBoxInstanceName = add(tabPageInstance, new ComboBox(), 195, 302, 772);
             comboBoxInstanceName.TextChanged += (s, e) => { RefreshSchedTaskNames(); RefreshFolders(); };
@@ -311,8 +309,6 @@ namespace MidaNo
             comboBoxArticleGroupName.Text = SettingsManager.getConfigValueString("ArticleGroupName");
             checkBoxArticleSubGroup.Checked = SettingsManager.getConfigValueBool("ArticleSubGroup");
             comboBoxarticleGroupName_GetCustomerListByNIP.Text = SettingsManager.getConfigValueString("articleGroupName_GetCustomerListByNIP");
-            tbExtraWhereCondition.Text = SettingsManager.getConfigValueString("ExtraWhereCondition");
-            textBoxHPUser.Text = SettingsManager.getConfigValueString("HPUser");
         }
 
         protected void SaveSettingsCommon()
@@ -339,8 +335,6 @@ namespace MidaNo
             SettingsManager.setConfigValueString("ArticleGroupName", comboBoxArticleGroupName.Text);
             SettingsManager.setConfigValueBool("ArticleSubGroup", checkBoxArticleSubGroup.Checked);
             SettingsManager.setConfigValueString("articleGroupName_GetCustomerListByNIP", comboBoxarticleGroupName_GetCustomerListByNIP.Text);
-            SettingsManager.setConfigValueString("ExtraWhereCondition", tbExtraWhereCondition.Text);
-            SettingsManager.setConfigValueString("HPUser", textBoxHPUser.Text);
         }
 
         /// <summary>

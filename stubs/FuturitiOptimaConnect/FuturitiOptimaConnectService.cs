@@ -10,7 +10,6 @@ namespace FuturitiOptimaConnect
     {
         public enum DocumentStates
         {
-            DocumentStateBuffer = 0,
             DocumentStateConfirmed = 1
         }
 

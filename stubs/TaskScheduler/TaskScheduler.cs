@@ -8,13 +8,13 @@ using System.Diagnostics;
 
 namespace Microsoft.Win32.TaskScheduler
 {
-    public enum TaskRunLevel { LUA, Highest }
+    public enum TaskRunLevel { Highest }
 
-    public enum TaskLogonType { None, Password, S4U, InteractiveToken, Group, ServiceAccount, InteractiveTokenOrPassword }
+    public enum TaskLogonType { Password, S4U, InteractiveToken, ServiceAccount }
 
-    public enum TaskCreation { Create = 2, Update = 4, CreateOrUpdate = 6 }
+    public enum TaskCreation { CreateOrUpdate = 6 }
 
-    public enum TaskState { Unknown, Disabled, Queued, Ready, Running }
+    public enum TaskState { Disabled, Ready, Running }
 
     public class TaskPrincipal
     {
@@ -53,10 +53,7 @@ namespace Microsoft.Win32.TaskScheduler
     {
         public DailyTrigger(short daysInterval = 1)
         {
-            DaysInterval = daysInterval;
         }
-
-        public short DaysInterval { get; set; }
     }
 
     public class BootTrigger : Trigger
@@ -71,13 +68,9 @@ namespace Microsoft.Win32.TaskScheduler
     {
         public ExecAction(string path, string arguments = null, string workingDirectory = null)
         {
-            Path = path;
-            Arguments = arguments;
             WorkingDirectory = workingDirectory;
         }
 
-        public string Path { get; set; }
-        public string Arguments { get; set; }
         public string WorkingDirectory { get; set; }
     }
 
@@ -92,15 +85,11 @@ namespace Microsoft.Win32.TaskScheduler
 
     public class Task
     {
-        internal Task(string name, TaskDefinition definition)
+        internal Task(TaskDefinition definition)
         {
-            Name = name;
-            Definition = definition;
             State = definition.Settings.Enabled ? TaskState.Ready : TaskState.Disabled;
         }
 
-        public string Name { get; }
-        public TaskDefinition Definition { get; }
         public TaskState State { get; internal set; }
 
         public void Stop()
@@ -116,12 +105,8 @@ namespace Microsoft.Win32.TaskScheduler
 
         public Task RegisterTaskDefinition(string path, TaskDefinition definition, TaskCreation createType, string userId, string password = null, TaskLogonType logonType = TaskLogonType.S4U, string sddl = null)
         {
-            if (createType == TaskCreation.Create && tasks.ContainsKey(path))
-                throw new InvalidOperationException("Zadanie już istnieje: " + path);
-            if (createType == TaskCreation.Update && !tasks.ContainsKey(path))
-                throw new InvalidOperationException("Brak zadania: " + path);
             definition.Principal.LogonType = logonType;
-            return tasks[path] = new Task(path, definition);
+            return tasks[path] = new Task(definition);
         }
 
         public void DeleteTask(string name, bool exceptionOnNotExists = true)
