@@ -95,6 +95,14 @@ namespace Tests
         }
 
         [Fact]
+        public void VatNumberWithoutDigitsMatchesNoCustomer()
+        {
+            var response = client.GetCustomerId("jan", "tajne", null, null, "PL");
+            Assert.Equal(-3, response.MessageId);
+            Assert.Equal("Brak danych", response.Message);
+        }
+
+        [Fact]
         public void PackageCountKeepsTheDateOnAFailedLogin()
         {
             DateTime? date = new DateTime(2026, 1, 1);

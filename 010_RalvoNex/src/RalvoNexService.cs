@@ -136,7 +136,8 @@ namespace RalvoNex
         #region Pro-forma invoices
         /// <summary>
         /// Pro-forma invoices (TrN_TypDokumentu 320) dated from..to. status: 0 all, 1 confirmed,
-        /// 2 in buffer; condition: 0 all, 1 with an OBD document, 2 without one, 3 with attachments.
+        /// 2 in buffer; condition: 0 all, 1 with an OBD document (cdn.DokNag, linked by cdn.DokRelacje),
+        /// 2 without one, 3 with files on the linked OBD document.
         /// </summary>
         public DataTable GetProFormaInvoices(DateTime dateFrom, DateTime dateTo, int status, int condition)
         {
@@ -147,9 +148,10 @@ LEFT JOIN cdn.Kontrahenci WITH(NOLOCK) ON Knt_KntId = TrN_PodID AND TrN_PodmiotT
 WHERE TrN_TypDokumentu = 320 AND TrN_DataDok BETWEEN @dateFrom AND @dateTo
 AND (@status = 0 OR (@status = 1 AND TrN_Bufor = 0) OR (@status = 2 AND TrN_Bufor <> 0))
 AND (@condition = 0
-  OR (@condition = 1 AND EXISTS (SELECT 1 FROM cdn.TraNagRelacje WHERE TrR_TrNId = TrN_TrNID AND TrR_FaTyp = 316))
-  OR (@condition = 2 AND NOT EXISTS (SELECT 1 FROM cdn.TraNagRelacje WHERE TrR_TrNId = TrN_TrNID AND TrR_FaTyp = 316))
-  OR (@condition = 3 AND EXISTS (SELECT 1 FROM cdn.DaneBinarne WHERE DAB_TrNID = TrN_TrNID)))
+  OR (@condition = 1 AND EXISTS (SELECT 1 FROM cdn.DokRelacje WHERE DoR_DokumentId = TrN_TrNID AND DoR_ParentTyp = 750))
+  OR (@condition = 2 AND NOT EXISTS (SELECT 1 FROM cdn.DokRelacje WHERE DoR_DokumentId = TrN_TrNID AND DoR_ParentTyp = 750))
+  OR (@condition = 3 AND EXISTS (SELECT 1 FROM cdn.DokRelacje JOIN cdn.DokNagPliki ON DnP_DoNID = DoR_ParentId
+      WHERE DoR_DokumentId = TrN_TrNID AND DoR_ParentTyp = 750)))
 ORDER BY TrN_DataDok, TrN_TrNID",
                 p("@dateFrom", dateFrom), p("@dateTo", dateTo), p("@status", status), p("@condition", condition));
         }
@@ -166,13 +168,13 @@ WHERE DAt_TrNId = @documentId", p("@documentId", documentId));
         }
 
         /// <summary>
-        /// The OBD document linked to the pro-forma, the customer's code and the pro-forma's number;
+        /// The OBD document (DoN_DoNID) linked to the pro-forma, the customer's code and the pro-forma's number;
         /// all empty when there is no such pro-forma, the id alone empty when nothing is linked.
         /// </summary>
         public void checkRelationProFormaObd(int documentFpfId, out int? idObd, out string customerCode, out string fpfFullName)
         {
             var table = query(@"
-SELECT TOP 1 (SELECT TOP 1 TrR_FaId FROM cdn.TraNagRelacje WITH(NOLOCK) WHERE TrR_TrNId = TrN_TrNID AND TrR_FaTyp = 316),
+SELECT TOP 1 (SELECT TOP 1 DoR_ParentId FROM cdn.DokRelacje WITH(NOLOCK) WHERE DoR_DokumentId = TrN_TrNID AND DoR_ParentTyp = 750),
     Knt_Kod, TrN_NumerPelny
 FROM cdn.TraNag WITH(NOLOCK)
 LEFT JOIN cdn.Kontrahenci WITH(NOLOCK) ON Knt_KntId = TrN_PodID AND TrN_PodmiotTyp = 1
@@ -189,11 +191,11 @@ WHERE TrN_TrNID = @documentId AND TrN_TypDokumentu = 320", p("@documentId", docu
         }
 
         /// <summary>
-        /// The files attached to the document: id, name.
+        /// The files of the OBD document: id, name.
         /// </summary>
         public DataTable getAttachIDFromFPF(int? documentId)
         {
-            return query("SELECT DAB_ID, DAB_Nazwa FROM cdn.DaneBinarne WITH(NOLOCK) WHERE DAB_TrNID = @documentId", p("@documentId", documentId));
+            return query("SELECT DnP_DnPID, DnP_NazwaPliku FROM cdn.DokNagPliki WITH(NOLOCK) WHERE DnP_DoNID = @documentId", p("@documentId", documentId));
         }
 
         /// <summary>
@@ -230,16 +232,20 @@ END", p("@documentId", documentId), p("@atrCode", atrCode), p("@atrValue", atrVa
         }
 
         /// <summary>
-        /// The id of the customer found by VAT number (digits only), code or id.
+        /// The id of the customer found by VAT number (digits only), code or id; a VAT number
+        /// without digits matches no customer.
         /// </summary>
         public int? getCustomerId(string vatNumber, string code, int? customerId)
         {
+            var vatDigits = getOnlyNumbers(vatNumber);
+            if (vatDigits == string.Empty)
+                return null;
             var id = scalar(@"
 SELECT TOP 1 Knt_KntId FROM cdn.Kontrahenci WITH(NOLOCK)
 WHERE (@vatNumber IS NULL OR REPLACE(REPLACE(Knt_Nip, '-', ''), ' ', '') = @vatNumber)
 AND (@code IS NULL OR Knt_Kod = @code)
 AND (@customerId IS NULL OR Knt_KntId = @customerId)
-ORDER BY Knt_KntId", p("@vatNumber", getOnlyNumbers(vatNumber)), p("@code", code), p("@customerId", customerId));
+ORDER BY Knt_KntId", p("@vatNumber", vatDigits), p("@code", code), p("@customerId", customerId));
             return id == null ? (int?)null : Convert.ToInt32(id);
         }
 
@@ -272,19 +278,19 @@ WHERE KnA_PodmiotId = @customerId AND KnA_PodmiotTyp = 1", p("@customerId", cust
         public DataTable getCustomerAccounts(int customerId)
         {
             return query(@"
-SELECT SRa_NrRachunku AS AccountNumber, SRa_Domyslny AS IsDefault
-FROM cdn.SchematRachunki WITH(NOLOCK)
-WHERE SRa_PodmiotId = @customerId AND SRa_PodmiotTyp = 1", p("@customerId", customerId));
+SELECT SPL_RachunekNr AS AccountNumber
+FROM cdn.SchematPlatnosci WITH(NOLOCK)
+WHERE SPL_PodmiotID = @customerId AND SPL_PodmiotTyp = 1", p("@customerId", customerId));
         }
 
         public void setCustomerAsIndividual(int customerId)
         {
-            query("UPDATE cdn.Kontrahenci SET Knt_Finalny = 1, Knt_PodatnikVAT = 0 WHERE Knt_KntId = @customerId", p("@customerId", customerId));
+            query("UPDATE cdn.Kontrahenci SET Knt_Finalny = 1, Knt_PodatekVat = 0 WHERE Knt_KntId = @customerId", p("@customerId", customerId));
         }
 
         public void setCustomerAsBusinessEntity(int customerId)
         {
-            query("UPDATE cdn.Kontrahenci SET Knt_Finalny = 0, Knt_PodatnikVAT = 1 WHERE Knt_KntId = @customerId", p("@customerId", customerId));
+            query("UPDATE cdn.Kontrahenci SET Knt_Finalny = 0, Knt_PodatekVat = 1 WHERE Knt_KntId = @customerId", p("@customerId", customerId));
         }
 
         /// <summary>
@@ -295,7 +301,7 @@ WHERE SRa_PodmiotId = @customerId AND SRa_PodmiotTyp = 1", p("@customerId", cust
         {
             return query("SELECT " + customerColumns + @" FROM cdn.Kontrahenci WITH(NOLOCK)
 WHERE (ISNULL(@group, '') = '' OR Knt_Grupa = @group)
-AND (@updateDate IS NULL OR Knt_TS_Zmiany >= @updateDate)
+AND (@updateDate IS NULL OR Knt_TS_Mod >= @updateDate)
 AND (@isArchive IS NULL OR Knt_Nieaktywny = @isArchive)
 ORDER BY Knt_KntId", p("@group", group), p("@updateDate", updateDate), p("@isArchive", isArchive));
         }

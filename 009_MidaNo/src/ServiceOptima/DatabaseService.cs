@@ -7,12 +7,14 @@ using System.Linq;
 namespace MidaNo.ServiceOptima
 {
     /// <summary>
-    /// Reads the lists the setup window offers from the Optima database. A list that cannot be
-    /// read is null, so the window keeps what it shows.
+    /// Reads the lists the setup window offers from the Optima company database, and the print
+    /// definitions from its configuration database. A list that cannot be read is null, so the
+    /// window keeps what it shows.
     /// </summary>
     public class DatabaseService
     {
         private string connectionString;
+        private string configConnectionString;
 
         public void SetConnectionString(string server, string user, string password, string database, bool trustedConnection, string configDatabase)
         {
@@ -23,13 +25,15 @@ namespace MidaNo.ServiceOptima
                 builder.Password = password ?? string.Empty;
             }
             connectionString = builder.ConnectionString;
+            builder.InitialCatalog = configDatabase ?? string.Empty;
+            configConnectionString = builder.ConnectionString;
         }
 
-        private DataTable query(string sql)
+        private DataTable query(string sql, bool configuration = false)
         {
             try
             {
-                using (var connection = new SqlConnection(connectionString))
+                using (var connection = new SqlConnection(configuration ? configConnectionString : connectionString))
                 using (var command = new SqlCommand(sql, connection))
                 {
                     var table = new DataTable();
@@ -48,9 +52,9 @@ namespace MidaNo.ServiceOptima
             return query(sql)?.AsEnumerable().Select(r => r[0].ToString()).ToList();
         }
 
-        private Dictionary<int, string> dictionary(string sql)
+        private Dictionary<int, string> dictionary(string sql, bool configuration = false)
         {
-            return query(sql)?.AsEnumerable().ToDictionary(r => Convert.ToInt32(r[0]), r => r[1].ToString());
+            return query(sql, configuration)?.AsEnumerable().ToDictionary(r => Convert.ToInt32(r[0]), r => r[1].ToString());
         }
 
         /// <summary>
@@ -87,19 +91,19 @@ namespace MidaNo.ServiceOptima
         }
 
         /// <summary>
-        /// The print definitions of sales invoices: id, name.
+        /// The print definitions of the configuration database: id, name.
         /// </summary>
         public Dictionary<int, string> GetFSPrints()
         {
-            return dictionary("SELECT Wyd_WydId, Wyd_Nazwa FROM cdn.Wydruki WHERE Wyd_Procedura = 'FA' ORDER BY Wyd_Nazwa");
+            return dictionary("SELECT Wdr_Id, Wdr_Nazwa FROM CDN.Wydruki ORDER BY Wdr_Nazwa", true);
         }
 
         /// <summary>
-        /// The print definitions of external releases: id, name.
+        /// Nothing here tells release prints from sales-invoice prints, so this is the same list.
         /// </summary>
         public Dictionary<int, string> GetWZPrints()
         {
-            return dictionary("SELECT Wyd_WydId, Wyd_Nazwa FROM cdn.Wydruki WHERE Wyd_Procedura = 'WZ' ORDER BY Wyd_Nazwa");
+            return GetFSPrints();
         }
     }
 }
