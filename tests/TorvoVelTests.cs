@@ -34,6 +34,8 @@ namespace Tests
         {
             Assert.Equal("Pobrane", DocumentStorageItemRealizationStates.DocumentStorageItemCollected.GetStringValue());
             Assert.Null(((Enum)null).GetStringValue());
+            Assert.Null(((Enum)null).GetStringValue2());
+            Assert.Null(((Shown)7).GetStringValue3());
             Assert.Equal(99, DocumentStorageItemRealizationStates.Unknown.GetOrderValue());
             Assert.Equal(DocumentStorageItemRealizationStates.DocumentStorageItemRealized, "Zrealizowane".GetEnumByStringValueAttribute<DocumentStorageItemRealizationStates>());
             Assert.Equal(DocumentStorageItemRealizationStates.Unknown, "zrealizowane".GetEnumByStringValueAttribute<DocumentStorageItemRealizationStates>());
@@ -102,6 +104,7 @@ namespace Tests
             Assert.False(empty.HasData);
             Assert.Empty(empty.GetData());
             Assert.Null(empty.GetFirstResult());
+            Assert.False(empty.CastTo<string>().HasData);
             var page = new DatasourcePagedResult<object> { TotalCount = 250, Data = new List<object> { "a" } }.CastTo<string>();
             Assert.Equal(250, page.TotalCount);
             Assert.Equal("a", page.GetFirstResult());

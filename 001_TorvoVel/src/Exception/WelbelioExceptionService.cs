@@ -25,8 +25,9 @@ namespace TorvoVel.Exception
                 exceptionMessage.AppendFormat("Walidacja {0}='{1}': ", axcObject.GetType().Name.ToString(), axcObject.ToString());
 
                 // Each failure adds its message, the first member name and that property's current
-                // value. For example: "Required (Name=''); ".
-                results.ForEach(x => exceptionMessage.Append(String.Format("{0} ({1}='{2}'); ", x.ErrorMessage, x.MemberNames.FirstOrDefault(), axcObjectType.GetProperty(x.MemberNames.FirstOrDefault()).GetValue(axcObject, null))));
+                // value, left empty when the failure names no property. For example:
+                // "Required (Name=''); ".
+                results.ForEach(x => exceptionMessage.Append(String.Format("{0} ({1}='{2}'); ", x.ErrorMessage, x.MemberNames.FirstOrDefault(), x.MemberNames.FirstOrDefault() == null ? null : axcObjectType.GetProperty(x.MemberNames.FirstOrDefault())?.GetValue(axcObject, null))));
             }
 
             // The exception thrown is a plain System.Exception, not ValidationException, so catch

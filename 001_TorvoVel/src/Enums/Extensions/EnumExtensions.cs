@@ -33,7 +33,7 @@ namespace TorvoVel.Enums.Extensions
             StringValueAttribute[] attribs = AsStringValueAttribute(value);
 
             // Return the first if there was a match.
-            return attribs.Length > 0 ? attribs[0].StringValue2 : null;
+            return attribs?.Length > 0 ? attribs[0].StringValue2 : null;
         }
         
         public static string GetStringValue3(this Enum value)
@@ -42,7 +42,7 @@ namespace TorvoVel.Enums.Extensions
             StringValueAttribute[] attribs = AsStringValueAttribute(value);
 
             // Return the first if there was a match.
-            return attribs.Length > 0 ? attribs[0].StringValue3 : null;
+            return attribs?.Length > 0 ? attribs[0].StringValue3 : null;
         }
 
         /// <summary>

@@ -27,7 +27,7 @@ namespace TorvoVel.Infrastructure.DataFilter
                 return new DatasourcePagedResult<U>
                 {
                     TotalCount = this.TotalCount,
-                    Data = this.Data.Cast<U>().ToList()
+                    Data = this.Data?.Cast<U>().ToList()
                 };
             }
             return null;
