@@ -22,10 +22,12 @@ namespace QuataRel.Services
         private static readonly ILog logger = LogManager.GetLogger(typeof(SOAPService));
 
         /// <summary>
-        /// The one customer package generator thread and the count it was started for.
+        /// The one customer package generator thread, the count it was started for and the lock
+        /// around starting it.
         /// </summary>
         internal static Thread customerPackageGenerator;
         internal static int lastCustomerPackageCount;
+        internal static readonly object customerPackageGeneratorLock = new object();
 
         private RalvoNexService _atom;
 

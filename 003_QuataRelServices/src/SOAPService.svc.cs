@@ -249,6 +249,7 @@ namespace QuataRel.Services
                     catch (Exception ex)
                     {
                         Console.WriteLine("Błąd podczas zapisywania pliku {0}, {1}", onePhoto.FileName, ex.Message);
+                        throw;
                     }
                 }
 
@@ -646,9 +647,10 @@ namespace QuataRel.Services
             DateTime lastSyncDateRemoved = atom.GetDateTimeSql().AddMinutes(-3);
             try
             {
-                // Only one package generator thread runs at a time. While it is alive, the count
-                // worked out when it started is returned, and the caller's lastSyncDate is left
-                // unchanged.
+                // Only one package generator thread runs at a time, and the lock keeps two calls
+                // from both starting one. While it is alive, the count worked out when it started
+                // is returned, and the caller's lastSyncDate is left unchanged.
+                lock (SOAPService.customerPackageGeneratorLock)
                 if (SOAPService.customerPackageGenerator == null || !SOAPService.customerPackageGenerator.IsAlive)
                 {
                     // This count is a separate query from the one the generator thread runs, so
