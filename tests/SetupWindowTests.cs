@@ -86,6 +86,21 @@ namespace Tests
         }
 
         [Fact]
+        public void RefusedPreviewIsNotKept()
+        {
+            var preview = control<CheckBox>("checkBoxIsPreView");
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != form).ToList().ForEach(f => f.DialogResult = DialogResult.No);
+            timer.Start();
+            preview.Checked = true;
+            call("checkBoxIsPreView_Click", preview, EventArgs.Empty);
+            timer.Dispose();
+            Assert.False(preview.Checked);
+            call("SaveSettings");
+            Assert.Equal("false", TestSettings.Read("PreviewEnabled"));
+        }
+
+        [Fact]
         public void ModulesRequireOneAndOnlyVisibleOnesAreWritten()
         {
             call("CheckModules");

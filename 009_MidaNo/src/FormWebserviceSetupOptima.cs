@@ -445,7 +445,7 @@ namespace MidaNo
             if (pList1_PA != null && pList1_PA.Count > 0)
             {
                 BindingSource source = new BindingSource();
-                source.DataSource = pList1_FS;
+                source.DataSource = pList1_PA;
                 this.comboBoxODefaultPrintIdPA.DataSource = source;
                 this.comboBoxODefaultPrintIdPA.DisplayMember = "Value";
                 this.comboBoxODefaultPrintIdPA.ValueMember = "Key";
@@ -900,6 +900,9 @@ namespace MidaNo
                     backgroundWorkerTesting.ReportProgress(++i, ex);
                 }
             }
+            // The client is closed when the tests end, or aborted when a call left it faulted.
+            if (soap.State == System.ServiceModel.CommunicationState.Faulted) soap.Abort();
+            else soap.Close();
         }
 
         protected override void CreateScheduledTasks()
@@ -995,13 +998,14 @@ namespace MidaNo
         }
         private void checkBoxIsPreView_Click(object sender, EventArgs e) //preview
         {
-            // The setting is saved only on Yes. On No the checkbox keeps its new state but it is
-            // not saved.
+            // The setting is saved only on Yes. On No the checkbox is cleared again, so a later
+            // save does not store the refused preview either.
             var r = MessageBox.Show("Wersja preview nie jest objęta gwarancją, instalujesz na własną odpowiedzialność!", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
             if (r == DialogResult.Yes)
             {
                 this.save();
             }
+            else this.checkBoxIsPreView.Checked = false;
         }
 
         /// <summary>
