@@ -13,7 +13,7 @@ namespace QuataRel.Services
     [ServiceBehavior(Namespace = "http://RalvoNex.Server.Services", InstanceContextMode = InstanceContextMode.PerCall)]
     public partial class SOAPService
     {
-        public enum sayTpyes
+        public enum sayTypes
         {
             odbieram,
             zwracam
@@ -55,7 +55,7 @@ namespace QuataRel.Services
                 .Any(pair => pair.Length == 2 && pair[0] == user && pair[1] == password);
         }
 
-        private void say(sayTpyes type, string user, string method, string message)
+        private void say(sayTypes type, string user, string method, string message)
         {
             var text = string.Format("{0} {1} {2} {3}", type, user, method, message);
             Console.WriteLine(string.Format("{0}: {1}", DateTime.Now, text));

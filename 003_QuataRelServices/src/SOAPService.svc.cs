@@ -270,13 +270,13 @@ namespace QuataRel.Services
 
                 //Nazwa pliku XML
                 Guid xFileGuid = Guid.NewGuid();
-                string xFileName = $"{xFileGuid.ToString()}.xml";
+                string xFileName = $"{xFileGuid}.xml";
                 xFileName = string.Format("{0}_{1}", "addPhotoToProForma", xFileName);
-                string xFilePahtAndName = SettingsMain.Default.RecivedFolder + "\\" + xFileName;
+                string xFilePathAndName = SettingsMain.Default.RecivedFolder + "\\" + xFileName;
                 // The XML file dropped into the received folder records the action. It lists the
                 // stored paths together with the original client file names.
-                xAddPhotoToProForma.Save(xFilePahtAndName);
-                say(sayTpyes.zwracam, user, MethodBase.GetCurrentMethod().Name, xFileName);
+                xAddPhotoToProForma.Save(xFilePathAndName);
+                say(sayTypes.zwracam, user, MethodBase.GetCurrentMethod().Name, xFileName);
 
                 return RalvoNexService.getReturnXML(true, xFileName);
             }
@@ -323,18 +323,18 @@ namespace QuataRel.Services
                 // MessageId values -1, -2 and -3 mark errors and cannot be confused with an id.
                 if (dataTableCustomerId == null || dataTableCustomerId == 0)
                 {
-                    say(sayTpyes.zwracam, user, MethodBase.GetCurrentMethod().Name, "-3 Brak danych");
+                    say(sayTypes.zwracam, user, MethodBase.GetCurrentMethod().Name, "-3 Brak danych");
                     return new AResponse() { OK = false, Message ="Brak danych", MessageId = -3 };
                 }
 
-                say(sayTpyes.zwracam, user, MethodBase.GetCurrentMethod().Name, dataTableCustomerId.ToString());
+                say(sayTypes.zwracam, user, MethodBase.GetCurrentMethod().Name, dataTableCustomerId.ToString());
                 return new AResponse() { OK = true, MessageId = dataTableCustomerId};
             }
             catch (Exception e)
             {
                 sayException(user, MethodBase.GetCurrentMethod().Name, e);
             }
-            say(sayTpyes.zwracam, user, MethodBase.GetCurrentMethod().Name, "-1 Błąd funkcji");
+            say(sayTypes.zwracam, user, MethodBase.GetCurrentMethod().Name, "-1 Błąd funkcji");
             return new AResponse() { OK = false, Message = "Błąd funkcji", MessageId = -1 };
         }
 
@@ -356,21 +356,21 @@ namespace QuataRel.Services
                 DataTable customers = atom.getCustomerList(nip, code, id, null, false);
                 if (customers == null || customers.Rows.Count == 0)
                 {
-                    say(sayTpyes.zwracam, user, MethodBase.GetCurrentMethod().Name, "-3 Brak danych");
+                    say(sayTypes.zwracam, user, MethodBase.GetCurrentMethod().Name, "-3 Brak danych");
                     return RalvoNexService.getReturnXML_XDocument(false, "Brak danych", -3).ToString();
                 }
                 DataTable customerAttributes = atom.getCustomerAttributes((int)customers.Rows[0][0]);
                 DataTable customerAccounts = atom.getCustomerAccounts((int)customers.Rows[0][0]);
                 XDocument local_xDoc = atom.DataTableToCustomerXml(customers, customerAttributes, customerAccounts);
 
-                say(sayTpyes.zwracam, user, MethodBase.GetCurrentMethod().Name, customers.Rows.Count.ToString());
+                say(sayTypes.zwracam, user, MethodBase.GetCurrentMethod().Name, customers.Rows.Count.ToString());
                 return local_xDoc.Declaration.ToString() + Environment.NewLine + local_xDoc.ToString();
             }
             catch (Exception e)
             {
                 sayException(user, MethodBase.GetCurrentMethod().Name, e);
             }
-            say(sayTpyes.zwracam, user, MethodBase.GetCurrentMethod().Name, "-1 Błąd funkcji");
+            say(sayTypes.zwracam, user, MethodBase.GetCurrentMethod().Name, "-1 Błąd funkcji");
             return RalvoNexService.getReturnXML_XDocument(false, "Błąd funkcji", -1).ToString();
         }
 
@@ -396,7 +396,7 @@ namespace QuataRel.Services
             }
             catch (Exception)
             {
-                say(sayTpyes.zwracam, user, MethodBase.GetCurrentMethod().Name, "-1 Błąd funkcji");
+                say(sayTypes.zwracam, user, MethodBase.GetCurrentMethod().Name, "-1 Błąd funkcji");
                 return RalvoNexService.getReturnXML_XDocument(false, "Błąd funkcji", -1).ToString();
             }
             // -1 means the document was not found and -2 means the attribute was not found. Any
@@ -424,7 +424,7 @@ namespace QuataRel.Services
             result.OK = false;
             try
             {           
-                say(sayTpyes.odbieram, user, MethodBase.GetCurrentMethod().Name, "");
+                say(sayTypes.odbieram, user, MethodBase.GetCurrentMethod().Name, "");
                 if (!UserAndPasswordIsOk(user, password))
                 {
                     sayException(user, MethodBase.GetCurrentMethod().Name, "błąd logowania", null);
@@ -468,7 +468,7 @@ namespace QuataRel.Services
 
                 if (dtResult == null || dtResult.Rows.Count == 0)
                 {
-                    say(sayTpyes.zwracam, user, MethodBase.GetCurrentMethod().Name, "-3 Brak danych");
+                    say(sayTypes.zwracam, user, MethodBase.GetCurrentMethod().Name, "-3 Brak danych");
                     result.Message = "brak danych";
                     result.MessageId = -3;
                 }
@@ -488,7 +488,7 @@ namespace QuataRel.Services
             result.OK = false;
             try
             {
-                say(sayTpyes.odbieram, user, MethodBase.GetCurrentMethod().Name, "");
+                say(sayTypes.odbieram, user, MethodBase.GetCurrentMethod().Name, "");
                 if (!UserAndPasswordIsOk(user, password))
                 {
                     sayException(user, MethodBase.GetCurrentMethod().Name, "błąd logowania", null);
@@ -517,7 +517,7 @@ namespace QuataRel.Services
             result.OK = false;
             try
             {
-                say(sayTpyes.odbieram, user, MethodBase.GetCurrentMethod().Name, "");
+                say(sayTypes.odbieram, user, MethodBase.GetCurrentMethod().Name, "");
                 if (!UserAndPasswordIsOk(user, password))
                 {
                     sayException(user, MethodBase.GetCurrentMethod().Name, "błąd logowania", null);
@@ -608,19 +608,19 @@ namespace QuataRel.Services
                 DataTable customers = atom.GetCustomers(group,updateDate, isArchive);
                 if (customers == null || customers.Rows.Count == 0)
                 {
-                    say(sayTpyes.zwracam, user, MethodBase.GetCurrentMethod().Name, "-3 Brak danych");
+                    say(sayTypes.zwracam, user, MethodBase.GetCurrentMethod().Name, "-3 Brak danych");
                     return RalvoNexService.getReturnXML_XDocument(false, "Brak danych", -3).ToString();
                 }
 
 
                 XDocument local_xDoc = atom.DataTableToCustomerListXml(customers);
 
-                say(sayTpyes.zwracam, user, MethodBase.GetCurrentMethod().Name, customers.Rows.Count.ToString());
+                say(sayTypes.zwracam, user, MethodBase.GetCurrentMethod().Name, customers.Rows.Count.ToString());
                 return local_xDoc.Declaration.ToString() + Environment.NewLine + local_xDoc.ToString();
             }
             catch (Exception e)
             {
-                say(sayTpyes.zwracam, user, MethodBase.GetCurrentMethod().Name, "-1:" + e.Message);
+                say(sayTypes.zwracam, user, MethodBase.GetCurrentMethod().Name, "-1:" + e.Message);
 
             }
 
@@ -635,7 +635,7 @@ namespace QuataRel.Services
         /// </summary>
         public int GetCustomerListDiffPackageCount(string user, string password, ref DateTime? lastSyncDate)
         {
-            say(sayTpyes.odbieram, user, "GetCustomerListDiffCount", "");
+            say(sayTypes.odbieram, user, "GetCustomerListDiffCount", "");
             if (!UserAndPasswordIsOk(user, password))
             {
                 sayException(user, "GetCustomerListDiffCount", "błąd logowania", null);
