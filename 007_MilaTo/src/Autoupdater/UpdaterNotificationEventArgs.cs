@@ -17,9 +17,9 @@ namespace MilaTo.Autoupdater
         /// Only this constructor sets Error, so plain messages always arrive with Error false and
         /// SourceException null.
         /// </summary>
-        public UpdaterNotificationEventArgs(string erorMessage, Exception ex)
+        public UpdaterNotificationEventArgs(string errorMessage, Exception ex)
         {
-            Message = erorMessage;
+            Message = errorMessage;
             Error = true;
             SourceException = ex;
         }
