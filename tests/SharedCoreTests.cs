@@ -29,7 +29,7 @@ namespace Tests
             Assert.True(SettingsManager.getConfigValueBool2("HTTPSMode"));
             Assert.True(SettingsManager.getConfigValueBoolNullable("HTTPSMode"));
             Assert.Equal(25, SettingsManager.getConfigValueInt("CustomerXmlMaxItemsCount"));
-            Assert.Equal(25, SettingsManager.getConfigValueIntNullabe("CustomerXmlMaxItemsCount"));
+            Assert.Equal(25, SettingsManager.getConfigValueIntNullable("CustomerXmlMaxItemsCount"));
             Assert.Equal(new List<string> { "MAG", "MAG2" }, SettingsManager.getConfigValueSemicolonStringList("WarehouseCodeList"));
             Assert.Equal(new List<string> { "A;B", "C" }, SettingsManager.getConfigValueListOfStrings("ArticleHiddenAttriubes"));
             Assert.Equal("hurtowa", SettingsManager.getConfigValueDictionaryIntString("ArticlePriceListDic")[3]);
@@ -43,7 +43,7 @@ namespace Tests
             Assert.Equal("", SettingsManager.getConfigValueString("Empty"));
             Assert.False(SettingsManager.getConfigValueBool("Missing"));
             Assert.Null(SettingsManager.getConfigValueBoolNullable("Empty"));
-            Assert.Null(SettingsManager.getConfigValueIntNullabe("Empty"));
+            Assert.Null(SettingsManager.getConfigValueIntNullable("Empty"));
             Assert.Equal(0, SettingsManager.getConfigValueInt("Missing"));
             Assert.Empty(SettingsManager.getConfigValueSemicolonStringList("Missing"));
             Assert.Empty(SettingsManager.getConfigValueListOfStrings("Missing"));

@@ -120,13 +120,13 @@ namespace MidaNo
 
             // A missing or empty setting leaves the combo blank, not at 0. That keeps "no price
             // type" apart from the "domyślna" entry, whose key is 0.
-            var defaultDetalPriceTypeId = TalderixSettingsManager.SettingsManager.getConfigValueIntNullabe("DefaultDetalPriceTypeId");
+            var defaultDetalPriceTypeId = TalderixSettingsManager.SettingsManager.getConfigValueIntNullable("DefaultDetalPriceTypeId");
             if (defaultDetalPriceTypeId.HasValue)
                 comboBoxDefaultDetalPriceType.Text = defaultDetalPriceTypeId.ToString();
             else
                 comboBoxDefaultDetalPriceType.Text = "";
 
-            var defaultNotDetalPriceTypeId = TalderixSettingsManager.SettingsManager.getConfigValueIntNullabe("DefaultNotDetalPriceTypeId");
+            var defaultNotDetalPriceTypeId = TalderixSettingsManager.SettingsManager.getConfigValueIntNullable("DefaultNotDetalPriceTypeId");
             if (defaultNotDetalPriceTypeId.HasValue)
                 comboBoxDefaultNotDetalPriceType.Text = defaultNotDetalPriceTypeId.ToString();
             else

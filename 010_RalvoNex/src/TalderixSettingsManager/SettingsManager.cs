@@ -81,13 +81,13 @@ namespace TalderixSettingsManager
         /// </summary>
         public static int getConfigValueInt(string key)
         {
-            return getConfigValueIntNullabe(key) ?? 0;
+            return getConfigValueIntNullable(key) ?? 0;
         }
 
         /// <summary>
         /// Null when the key is missing or empty.
         /// </summary>
-        public static int? getConfigValueIntNullabe(string key)
+        public static int? getConfigValueIntNullable(string key)
         {
             var v = getConfigValueString(key);
             return string.IsNullOrWhiteSpace(v) ? (int?)null : int.Parse(v);
