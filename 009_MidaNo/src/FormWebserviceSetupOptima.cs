@@ -105,13 +105,13 @@ namespace MidaNo
             this.comboBoxSQLDatabaseConfiguration.Text = TalderixSettingsManager.SettingsManager.getConfigValueString("SQLDatabaseConfiguration");
             this.textBoxOPrintPDFTempFolder.Text = TalderixSettingsManager.SettingsManager.getConfigValueString("PrintPDFTempFolder");
             this.textBoxOPhotoFilePath.Text = TalderixSettingsManager.SettingsManager.getConfigValueString("photoFilePath");
-            this.checkBoxGetPhotoWithoutAtribute.Checked = TalderixSettingsManager.SettingsManager.getConfigValueBool2("GetPhotoWithoutAtribute"); ;
+            this.checkBoxGetPhotoWithoutAtribute.Checked = TalderixSettingsManager.SettingsManager.getConfigValueBool2("GetPhotoWithoutAtribute");
             // NumericUpDown.Value throws ArgumentOutOfRangeException if the stored number falls
             // outside the control's Minimum and Maximum.
             this.numericUpDownOLastChangeXHours.Value = TalderixSettingsManager.SettingsManager.getConfigValueInt("LastChangeXHours");
             this.comboBoxOArticlePackageOnlyWithAttributeCode.Text = TalderixSettingsManager.SettingsManager.getConfigValueString("ArticlePackageOnlyWithAttributeCode");
             this.comboBoxOArticleQuantityIsZeroWithoutAttributeCode.Text = TalderixSettingsManager.SettingsManager.getConfigValueString("ArticleQuantityIsZeroWithoutAttributeCode");
-            this.checkBoxODefaultPrint.Checked = TalderixSettingsManager.SettingsManager.getConfigValueBool2("DefaultPrint"); ;
+            this.checkBoxODefaultPrint.Checked = TalderixSettingsManager.SettingsManager.getConfigValueBool2("DefaultPrint");
             // The print ids go into Text as plain numbers. They show as names only once LoadDBData
             // binds these combos to the print lists.
             this.comboBoxODefaultPrintIdFS.Text = TalderixSettingsManager.SettingsManager.getConfigValueInt("DefaultPrintIdFS").ToString();
@@ -209,11 +209,11 @@ namespace MidaNo
             this.checkBoxUseOssProcedure.Checked = TalderixSettingsManager.SettingsManager.getConfigValueBool("UseOssProcedure");
             this.checkBoxUseDefaultArticleVatRateForExport.Checked = TalderixSettingsManager.SettingsManager.getConfigValueBool("UseDefaultArticleVatRateForExport");
             this.checkBoxNotModifyDataOnCustomer.Checked = TalderixSettingsManager.SettingsManager.getConfigValueBool("NotModifyDataOnCustomer");
-            var autupdateEnabled = TalderixSettingsManager.SettingsManager.getConfigValueBoolNullable("AutoupdateEnabled");
+            var autoupdateEnabled = TalderixSettingsManager.SettingsManager.getConfigValueBoolNullable("AutoupdateEnabled");
             // Unlike the base form, a missing AutoupdateEnabled key means enabled. The check only
             // reads the stored bool when the key exists.
-            this.checkBoxAutoupdate.Checked = autupdateEnabled ?? true; /* inne niz w bazowym FormWebserviceSetupBase - wartosci domyslla na true*/
-            if (autupdateEnabled != null)
+            this.checkBoxAutoupdate.Checked = autoupdateEnabled ?? true; /* inne niz w bazowym FormWebserviceSetupBase - wartosci domyslla na true*/
+            if (autoupdateEnabled != null)
                 this.checkBoxAutoupdate.Checked = TalderixSettingsManager.SettingsManager.getConfigValueBool("AutoupdateEnabled");
             this.checkBoxIsPreView.Checked = TalderixSettingsManager.SettingsManager.getConfigValueBool("PreviewEnabled");
             this.checkBoxSkipSendDocumentToKsefToNaturalPerson.Checked = TalderixSettingsManager.SettingsManager.getConfigValueBool("SkipSendDocumentToKsefToNaturalPerson");
@@ -410,14 +410,14 @@ namespace MidaNo
                 this.comboBoxDefaultNotDetalPriceType.SelectedValue = defNotDetalPriceTypeId;
             }
             var deliveryAttributeCode = TalderixSettingsManager.SettingsManager.getConfigValueString("DeliveryAttributeCode");
-            var aoccList_WZ = databaseService.GetDocumentAttributesCodes();
-            if (aoccList_WZ != null && aoccList_WZ.Count > 0)
+            var documentAttributeCodes = databaseService.GetDocumentAttributesCodes();
+            if (documentAttributeCodes != null && documentAttributeCodes.Count > 0)
             {
                 this.comboBoxOAtrSourceName.Items.Clear();
-                this.comboBoxOAtrSourceName.Items.AddRange(aoccList_WZ.ToArray());
+                this.comboBoxOAtrSourceName.Items.AddRange(documentAttributeCodes.ToArray());
 
                 cboDocumentAtrCodes.Items.Clear();
-                cboDocumentAtrCodes.Items.AddRange(aoccList_WZ.ToArray());
+                cboDocumentAtrCodes.Items.AddRange(documentAttributeCodes.ToArray());
                 // The saved delivery code is selected only when it is in the loaded list.
                 // Otherwise the combo keeps no selection.
                 if (!string.IsNullOrWhiteSpace(deliveryAttributeCode) && cboDocumentAtrCodes != null && cboDocumentAtrCodes.Items != null && cboDocumentAtrCodes.Items.IndexOf(deliveryAttributeCode) > -1)
@@ -615,8 +615,8 @@ namespace MidaNo
         /// </summary>
         protected override void RefreshSchedTaskNames()
         {
-            this.textBoxSchedName_Loader.Text = string.Format("TalderixOptimaWebService_{0}_Loader", (object)this.comboBoxInstanceName.Text);
-            this.textBoxSchedName_WS.Text = string.Format("TalderixOptimaWebService_{0}", (object)this.comboBoxInstanceName.Text);
+            this.textBoxSchedName_Loader.Text = string.Format("TalderixOptimaWebService_{0}_Loader", this.comboBoxInstanceName.Text);
+            this.textBoxSchedName_WS.Text = string.Format("TalderixOptimaWebService_{0}", this.comboBoxInstanceName.Text);
             this.textBoxSchedName_Autoupdate.Text = "TalderixOptimaWebService_Autoupdate";
         }
 
